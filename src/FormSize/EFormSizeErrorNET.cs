@@ -16,6 +16,8 @@ namespace FormSize
 		[System.Runtime.InteropServices.ComVisible(false)]
 		public class c : Borland.Delphi.__na21253d601aa31a4612b438b 
 		{
+			public static c i;
+
 			/// <summary>
 			/// Static constructor creates the single shared class-reference instance i, then forces
 			/// EFormSizeError's own static constructor to run, so the exception type is initialized

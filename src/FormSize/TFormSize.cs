@@ -23,6 +23,23 @@ namespace FormSize
 		/// it so the IDE designer never loads, saves or hooks anything.
 		/// </summary>
 		private const int CsDesigning = 16;
+		private bool FSavePosition;
+		private bool FSaveSize;
+		private string FSaveName;
+		private string FSaveKey;
+		private bool FMagnet;
+		private int FMagnetDistance;
+		private bool FDragAlways;
+		private bool FSaveUser;
+		private bool FSaveMachine;
+		/// <summary>
+		/// OldWndProc is the form's window procedure from before the hook; NewWndProc is the hook
+		/// itself, held here so the collector keeps it while it is installed.
+		/// </summary>
+		private bool FUnicode;
+		private IntPtr OldWndProc;
+		private Borland.Vcl.TFNWndProc NewWndProc;
+		private bool Disposed_;
 		/// <summary>
 		/// Builds the INI section name: SaveKey, then "-user" if SaveUser is set, then "-machine"
 		/// if SaveMachine is set. For example, key "MainForm" with both flags gives
@@ -77,7 +94,7 @@ namespace FormSize
 		protected internal virtual int GetVersionNr()
 		{
 			int Result;
-			Result = Borland.Vcl.Units.Windows.MakeLong(Borland.Vcl.Units.Windows.MakeWord((ushort)(0), (ushort)(0)), Borland.Vcl.Units.Windows.MakeWord((ushort)(2), (ushort)(1)));
+			Result = Borland.Vcl.Units.Windows.MakeLong(Borland.Vcl.Units.Windows.MakeWord((byte)(0), (byte)(0)), Borland.Vcl.Units.Windows.MakeWord((byte)(2), (byte)(1)));
 			return Result;
 		}
 		/// <summary>
@@ -259,6 +276,39 @@ namespace FormSize
 				{
 					((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).WindowState = Borland.Vcl.TWindowState.wsMaximized;
 				}
+				}
+				finally { LIni.Free(); }
+			}
+		}
+		/// <summary>
+		/// Writes the form's normal bounds and maximized state to the INI section built by
+		/// CreateKey, the mirror of LoadPlacement. Nothing is written if either the file name or
+		/// the key is empty.
+		/// </summary>
+		protected internal void DoSavePlacement()
+		{
+			Borland.Vcl.TIniFile LIni = default(TIniFile);
+			Borland.Vcl.tagWINDOWPLACEMENT LP = default(tagWINDOWPLACEMENT);
+			string LKey;
+			if (!string.IsNullOrEmpty(FSaveName) && !string.IsNullOrEmpty(FSaveKey))
+			{
+				LIni = new Borland.Vcl.TIniFile(FSaveName);
+				try {
+				LKey = CreateKey();
+				// GetWindowPlacement reads the length field, so it is set before the call.
+				LP.length = (uint)(Marshal.SizeOf(typeof(tagWINDOWPLACEMENT)));
+				Borland.Vcl.Units.Windows.GetWindowPlacement(((Borland.Vcl.TWinControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).Handle, out LP);
+				if (FSavePosition)
+				{
+					LIni.WriteInteger(LKey, "Left", LP.rcNormalPosition.Left);
+					LIni.WriteInteger(LKey, "Top", LP.rcNormalPosition.Top);
+				}
+				if (FSaveSize)
+				{
+					LIni.WriteInteger(LKey, "Right", LP.rcNormalPosition.Right);
+					LIni.WriteInteger(LKey, "Bottom", LP.rcNormalPosition.Bottom);
+				}
+				LIni.WriteBool(LKey, "Maximized", ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).WindowState==Borland.Vcl.TWindowState.wsMaximized);
 				}
 				finally { LIni.Free(); }
 			}
@@ -903,6 +953,7 @@ namespace FormSize
 				j = new d();
 				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TFormSize).TypeHandle);
 			}
+			public static d j;
 			public virtual Object __n44d8890f883820620ec58307(System.ComponentModel.Component AOwner)
 			{
 				object LResult = new TFormSize(AOwner);
