@@ -99,6 +99,8 @@ namespace FormSize.Tests {
 			Loaded(Drop(out TForm LForm));
 			Assert.Equal(TWindowState.wsMaximized, LForm.WindowState);
 			Assert.Equal(Rect(0, 0, 1024, 768), LForm.BoundsRect);
+			TObjectHelper.Free(LForm);
+			Assert.Equal("[MainForm]\nMaximized=1\nLeft=0\nTop=0\nRight=1024\nBottom=768\n", File.ReadAllText(IniName));
 		}
 
 		[Fact]
@@ -117,13 +119,18 @@ namespace FormSize.Tests {
 			Assert.Equal(Rect(100, 100, 500, 400), LForm.BoundsRect);
 		}
 
-		[Fact]
-		public void FreeingTheFormSavesItsPlacement() {
+		[Theory]
+		[InlineData(true, true, "[MainForm]\nLeft=200\nTop=150\nRight=600\nBottom=450\nMaximized=0\n")]
+		[InlineData(true, false, "[MainForm]\nLeft=200\nTop=150\nMaximized=0\n")]
+		[InlineData(false, true, "")]
+		public void FreeingTheFormSavesItsPlacement(bool SavePosition, bool SaveSize, string Saved) {
 			TFormSize LFormSize = Drop(out TForm LForm);
+			LFormSize.SavePosition = SavePosition;
+			LFormSize.SaveSize = SaveSize;
 			Loaded(LFormSize);
 			MoveTo(LForm, 200, 150);
 			TObjectHelper.Free(LForm);
-			Assert.Equal("[MainForm]\nLeft=200\nTop=150\nRight=600\nBottom=450\nMaximized=0\n", File.ReadAllText(IniName));
+			Assert.Equal(Saved, File.Exists(IniName) ? File.ReadAllText(IniName) : "");
 		}
 
 		[Fact]
