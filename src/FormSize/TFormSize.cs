@@ -32,11 +32,11 @@ namespace FormSize
 		private bool FDragAlways;
 		private bool FSaveUser;
 		private bool FSaveMachine;
+		private bool FUnicode;
 		/// <summary>
 		/// OldWndProc is the form's window procedure from before the hook; NewWndProc is the hook
 		/// itself, held here so the collector keeps it while it is installed.
 		/// </summary>
-		private bool FUnicode;
 		private IntPtr OldWndProc;
 		private Borland.Vcl.TFNWndProc NewWndProc;
 		private bool Disposed_;
