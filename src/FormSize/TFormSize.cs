@@ -109,8 +109,8 @@ namespace FormSize
 			int HorzContent;
 			int VertBorder;
 			int VertContent;
-			ushort OldX;
-			ushort OldY;
+			short OldX;
+			short OldY;
 			Borland.Vcl.TPoint LPos = default(TPoint);
 			Borland.Vcl.tagWINDOWPOS LWP = default(tagWINDOWPOS);
 			Borland.Vcl.TRect LR = default(TRect);
@@ -205,10 +205,10 @@ namespace FormSize
 				case 132:
 					if (FDragAlways && ((int)Borland.Vcl.TComponentHelper.get_ComponentState(this) & CsDesigning) == 0)
 					{
-						// LParam holds screen coordinates as two 16-bit halves, x in the low word
+						// LParam holds screen coordinates as two signed 16-bit halves, x in the low word
 						// and y in the high word.
-						OldX = (ushort)Msg.LParam;
-						OldY = Borland.Vcl.Units.Windows.HiWord((uint)Msg.LParam);
+						OldX = (short)Msg.LParam;
+						OldY = (short)Borland.Vcl.Units.Windows.HiWord((uint)Msg.LParam);
 						LPos = ((Borland.Vcl.TControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).ScreenToClient(Borland.Vcl.Units.Types.Point(OldX, OldY));
 						if (Borland.Vcl.Units.Types.PtInRect(((Borland.Vcl.TControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).ClientRect, LPos))
 						{

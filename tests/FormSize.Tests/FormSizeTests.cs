@@ -44,7 +44,7 @@ namespace FormSize.Tests {
 
 		static void MoveTo(TForm Form, int X, int Y) => Form.BoundsRect = Rect(X, Y, X + Form.Width, Y + Form.Height);
 
-		static int HitTest(TForm Form, int X, int Y) => SendMessage(Form.Handle, WM_NCHITTEST, 0, X | Y << 16);
+		static int HitTest(TForm Form, int X, int Y) => SendMessage(Form.Handle, WM_NCHITTEST, 0, (X & 0xFFFF) | Y << 16);
 
 		void WriteIni(string Text) => File.WriteAllText(IniName, "[MainForm]\n" + Text);
 
@@ -206,6 +206,8 @@ namespace FormSize.Tests {
 			TFormSize LFormSize = Drop(out TForm LForm);
 			LFormSize.DragAlways = true;
 			Assert.Equal(2, HitTest(LForm, 300, 250));
+			LForm.BoundsRect = Rect(-400, -100, 0, 200); // on a monitor left of and above the primary one
+			Assert.Equal(2, HitTest(LForm, -200, -50));
 		}
 
 		[Theory]
