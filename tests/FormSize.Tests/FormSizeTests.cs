@@ -206,7 +206,7 @@ namespace FormSize.Tests {
 			TFormSize LFormSize = Drop(out TForm LForm);
 			LFormSize.DragAlways = true;
 			Assert.Equal(2, HitTest(LForm, 300, 250));
-			LForm.BoundsRect = Rect(-400, -100, 0, 200); // on a monitor left of and above the primary one
+			MoveTo(LForm, -400, -100); // on a monitor left of and above the primary one
 			Assert.Equal(2, HitTest(LForm, -200, -50));
 		}
 
