@@ -51,7 +51,7 @@ namespace FormSize
 			string Result;
 			uint LSize;
 			Result = SaveKey;
-			LSize = (uint)(256);
+			LSize = 256;
 			LCompName = new StringBuilder((int)(LSize));
 			// The user name is fetched even when SaveUser is off; only the flag decides whether it
 			// is appended.
@@ -62,7 +62,7 @@ namespace FormSize
 			}
 			// The computer-name buffer is 16 characters, and LSize is reset because the previous
 			// call overwrote it.
-			LSize = (uint)(16);
+			LSize = 16;
 			LCompName = new StringBuilder((int)(LSize));
 			Borland.Vcl.Units.Windows.GetComputerName(LCompName, ref LSize);
 			if (FSaveMachine)
@@ -94,7 +94,7 @@ namespace FormSize
 		protected internal virtual int GetVersionNr()
 		{
 			int Result;
-			Result = Borland.Vcl.Units.Windows.MakeLong(Borland.Vcl.Units.Windows.MakeWord((byte)(0), (byte)(0)), Borland.Vcl.Units.Windows.MakeWord((byte)(2), (byte)(1)));
+			Result = Borland.Vcl.Units.Windows.MakeLong(Borland.Vcl.Units.Windows.MakeWord(0, 0), Borland.Vcl.Units.Windows.MakeWord(2, 1));
 			return Result;
 		}
 		/// <summary>
@@ -159,7 +159,7 @@ namespace FormSize
 						LWP = (tagWINDOWPOS)Marshal.PtrToStructure((IntPtr)Msg.LParam, typeof(tagWINDOWPOS));
 						// The current bounds supply only the form's width and height; the proposed
 						// x and y come from WINDOWPOS.
-						LR = ((Borland.Vcl.TControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).BoundsRect;
+						LR = ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).BoundsRect;
 						// Snap when the window is within MagnetDistance of the edge, or past it.
 						// With a distance of 32 and a left border of 0, x = 20 becomes 0.
 						if (LWP.x < HorzBorder + FMagnetDistance || LWP.x < HorzBorder)
@@ -188,7 +188,7 @@ namespace FormSize
 			}
 			// Every message, handled or not, is passed to the form's original window procedure,
 			// which keeps normal VCL behaviour intact.
-			Msg.Result = Borland.Vcl.Units.Windows.CallWindowProc(OldWndProc, ((Borland.Vcl.TWinControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).Handle, (uint)Msg.Msg, Msg.WParam, Msg.LParam);
+			Msg.Result = Borland.Vcl.Units.Windows.CallWindowProc(OldWndProc, ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).Handle, (uint)Msg.Msg, Msg.WParam, Msg.LParam);
 			switch (Msg.Msg)
 			{
 				// WM_DESTROY: the placement is saved while the window handle and its bounds are
@@ -209,8 +209,8 @@ namespace FormSize
 						// and y in the high word.
 						OldX = (short)Msg.LParam;
 						OldY = (short)Borland.Vcl.Units.Windows.HiWord((uint)Msg.LParam);
-						LPos = ((Borland.Vcl.TControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).ScreenToClient(Borland.Vcl.Units.Types.Point(OldX, OldY));
-						if (Borland.Vcl.Units.Types.PtInRect(((Borland.Vcl.TControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).ClientRect, LPos))
+						LPos = ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).ScreenToClient(Borland.Vcl.Units.Types.Point(OldX, OldY));
+						if (Borland.Vcl.Units.Types.PtInRect(((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).ClientRect, LPos))
 						{
 							Msg.Result = 2;
 						}
@@ -233,7 +233,7 @@ namespace FormSize
 			{
 				LIni = new Borland.Vcl.TIniFile(FSaveName);
 				try {
-				LP = ((Borland.Vcl.TControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).BoundsRect;
+				LP = ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).BoundsRect;
 				LKey = CreateKey();
 				if (FSavePosition)
 				{
@@ -271,7 +271,7 @@ namespace FormSize
 				{
 					LP = Borland.Vcl.Units.Types.Rect(0, 0, Borland.Vcl.Units.Forms.Screen.DesktopWidth, Borland.Vcl.Units.Forms.Screen.DesktopHeight);
 				}
-				((Borland.Vcl.TControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).BoundsRect = LP;
+				((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).BoundsRect = LP;
 				if (LMax)
 				{
 					((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).WindowState = Borland.Vcl.TWindowState.wsMaximized;
@@ -297,7 +297,7 @@ namespace FormSize
 				LKey = CreateKey();
 				// GetWindowPlacement reads the length field, so it is set before the call.
 				LP.length = (uint)(Marshal.SizeOf(typeof(tagWINDOWPLACEMENT)));
-				Borland.Vcl.Units.Windows.GetWindowPlacement(((Borland.Vcl.TWinControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).Handle, out LP);
+				Borland.Vcl.Units.Windows.GetWindowPlacement(((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).Handle, out LP);
 				if (FSavePosition)
 				{
 					LIni.WriteInteger(LKey, "Left", LP.rcNormalPosition.Left);
@@ -337,7 +337,7 @@ namespace FormSize
 		public TFormSize(System.ComponentModel.Component AOwner)
 		{
 			Borland.Vcl.TComponentHelper.Create(this, AOwner);
-			if (!((object)(Borland.Vcl.TComponentHelper.get_Owner(this)) is Borland.Vcl.TForm))
+			if (!(Borland.Vcl.TComponentHelper.get_Owner(this) is Borland.Vcl.TForm))
 			{
 				throw new EFormSizeError("Control parent must be a form!");
 			}
@@ -351,7 +351,7 @@ namespace FormSize
 			I = Borland.Vcl.TComponentHelper.get_ComponentCount(Borland.Vcl.TComponentHelper.get_Owner(this)) - 1;
 			while (LP <= I)
 			{
-				if ((object)(Borland.Vcl.TComponentHelper.get_Components(Borland.Vcl.TComponentHelper.get_Owner(this), LP)) is FormSize.TFormSize)
+				if (Borland.Vcl.TComponentHelper.get_Components(Borland.Vcl.TComponentHelper.get_Owner(this), LP) is FormSize.TFormSize)
 				{
 					LC = LC + 1;
 				}
@@ -370,20 +370,20 @@ namespace FormSize
 			// The window procedure is read and replaced with the same API family as the window (W
 			// or ANSI), so the message translation matches. FUnicode records which family to use
 			// again when restoring.
-			FUnicode = (int)(Borland.Vcl.Units.Windows.IsWindowUnicode(((Borland.Vcl.TWinControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).Handle)) != 0;
+			FUnicode = (int)(Borland.Vcl.Units.Windows.IsWindowUnicode(((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).Handle)) != 0;
 			if (FUnicode)
 			{
-				OldWndProc = new IntPtr((int)(Borland.Vcl.Units.Windows.GetWindowLongW(((Borland.Vcl.TWinControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).Handle, (-4))));
+				OldWndProc = new IntPtr(Borland.Vcl.Units.Windows.GetWindowLongW(((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).Handle, (-4)));
 				// MakeObjectInstance gives HookWndProc a callable window procedure address. It
 				// must stay alive for as long as it is installed, and it is freed in Dispose.
 				NewWndProc = Borland.Vcl.Units.WinUtils.MakeObjectInstance(new Borland.Vcl.TWndMethod(HookWndProc));
-				Borland.Vcl.Units.Windows.SetWindowLongW(((Borland.Vcl.TWinControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).Handle, (-4), NewWndProc);
+				Borland.Vcl.Units.Windows.SetWindowLongW(((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).Handle, (-4), NewWndProc);
 			}
 			else
 			{
-				OldWndProc = new IntPtr((int)(Borland.Vcl.Units.Windows.GetWindowLong(((Borland.Vcl.TWinControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).Handle, (-4))));
+				OldWndProc = new IntPtr(Borland.Vcl.Units.Windows.GetWindowLong(((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).Handle, (-4)));
 				NewWndProc = Borland.Vcl.Units.WinUtils.MakeObjectInstance(new Borland.Vcl.TWndMethod(HookWndProc));
-				Borland.Vcl.Units.Windows.SetWindowLong(((Borland.Vcl.TWinControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).Handle, (-4), NewWndProc);
+				Borland.Vcl.Units.Windows.SetWindowLong(((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).Handle, (-4), NewWndProc);
 			}
 		}
 		/// <summary>
@@ -398,17 +398,17 @@ namespace FormSize
 				{
 					if ((Borland.Vcl.TComponentHelper.get_Owner(this) != null) && OldWndProc != System.IntPtr.Zero)
 					{
-						Borland.Vcl.Units.Windows.SetWindowLongW(((Borland.Vcl.TWinControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).Handle, (-4), ((int)(OldWndProc)));
+						Borland.Vcl.Units.Windows.SetWindowLongW(((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).Handle, (-4), ((int)(OldWndProc)));
 					}
 				}
 				else
 				{
 					if ((Borland.Vcl.TComponentHelper.get_Owner(this) != null) && OldWndProc != System.IntPtr.Zero)
 					{
-						Borland.Vcl.Units.Windows.SetWindowLong(((Borland.Vcl.TWinControl)((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this)))).Handle, (-4), ((int)(OldWndProc)));
+						Borland.Vcl.Units.Windows.SetWindowLong(((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).Handle, (-4), ((int)(OldWndProc)));
 					}
 				}
-				if ((object)NewWndProc != null)
+				if (NewWndProc != null)
 				{
 					Borland.Vcl.Units.WinUtils.FreeObjectInstance(NewWndProc);
 				}
@@ -595,7 +595,7 @@ namespace FormSize
 		[return: Borland.Vcl.TComponentName]
 		protected internal string GetName()
 		{
-			return Borland.Vcl.TComponentHelper.GetName(((System.ComponentModel.Component)this));
+			return Borland.Vcl.TComponentHelper.GetName(this);
 		}
 		[return: Borland.Vcl.TComponentName]
 		public string get_Name()
@@ -605,7 +605,7 @@ namespace FormSize
 		}
 		protected internal virtual void SetName([System.Runtime.InteropServices.In()] [Borland.Vcl.TComponentName] string NewName)
 		{
-			Borland.Vcl.TComponentHelper.SetName(((System.ComponentModel.Component)this), NewName);
+			Borland.Vcl.TComponentHelper.SetName(this, NewName);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.SetName(string NewName)
 		{
@@ -617,12 +617,12 @@ namespace FormSize
 		}
 		public bool stored_Name()
 		{
-			return Borland.Vcl.TComponentHelper.stored_Name(((System.ComponentModel.Component)this));
+			return Borland.Vcl.TComponentHelper.stored_Name(this);
 		}
 		[return: Borland.Vcl.Variant]
 		protected internal object GetTag()
 		{
-			return Borland.Vcl.TComponentHelper.GetTag(((System.ComponentModel.Component)this));
+			return Borland.Vcl.TComponentHelper.GetTag(this);
 		}
 		[Borland.Vcl.Variant]
 		[System.ComponentModel.BrowsableAttribute(true)]
@@ -641,15 +641,15 @@ namespace FormSize
 		}
 		protected internal void SetTag([Borland.Vcl.Variant] object Value)
 		{
-			Borland.Vcl.TComponentHelper.SetTag(((System.ComponentModel.Component)this), Value);
+			Borland.Vcl.TComponentHelper.SetTag(this, Value);
 		}
 		protected internal void ChangeName([System.Runtime.InteropServices.In()] [Borland.Vcl.TComponentName] string NewName)
 		{
-			Borland.Vcl.TComponentHelper.ChangeName(((System.ComponentModel.Component)this), NewName);
+			Borland.Vcl.TComponentHelper.ChangeName(this, NewName);
 		}
 		protected internal virtual void DefineProperties(Borland.Vcl.TFiler Filer)
 		{
-			Borland.Vcl.TComponentHelper.DefineProperties(((System.ComponentModel.Component)this), Filer);
+			Borland.Vcl.TComponentHelper.DefineProperties(this, Filer);
 		}
 		void Borland.Vcl.__n529e580687b6b2426e710764.DefineProperties(Borland.Vcl.TFiler Filer)
 		{
@@ -657,7 +657,7 @@ namespace FormSize
 		}
 		protected internal virtual void GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root)
 		{
-			Borland.Vcl.TComponentHelper.GetChildren(((System.ComponentModel.Component)this), Proc, Root);
+			Borland.Vcl.TComponentHelper.GetChildren(this, Proc, Root);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.GetChildren(Borland.Vcl.TGetChildProc Proc, System.ComponentModel.Component Root)
 		{
@@ -665,7 +665,7 @@ namespace FormSize
 		}
 		protected internal virtual System.ComponentModel.Component GetChildOwner()
 		{
-			return (Borland.Vcl.TComponentHelper.GetChildOwner(((System.ComponentModel.Component)this)));
+			return (Borland.Vcl.TComponentHelper.GetChildOwner(this));
 		}
 		System.ComponentModel.Component Borland.Vcl.__nee4b568280f14116b953c323.GetChildOwner()
 		{
@@ -673,7 +673,7 @@ namespace FormSize
 		}
 		protected internal virtual System.ComponentModel.Component GetChildParent()
 		{
-			return (Borland.Vcl.TComponentHelper.GetChildParent(((System.ComponentModel.Component)this)));
+			return (Borland.Vcl.TComponentHelper.GetChildParent(this));
 		}
 		System.ComponentModel.Component Borland.Vcl.__nee4b568280f14116b953c323.GetChildParent()
 		{
@@ -681,7 +681,7 @@ namespace FormSize
 		}
 		protected internal virtual System.MarshalByRefObject GetOwner()
 		{
-			return Borland.Vcl.TComponentHelper.GetOwner(((System.ComponentModel.Component)this));
+			return Borland.Vcl.TComponentHelper.GetOwner(this);
 		}
 		System.MarshalByRefObject Borland.Vcl.__n529e580687b6b2426e710764.GetOwner()
 		{
@@ -689,15 +689,15 @@ namespace FormSize
 		}
 		protected internal Borland.Vcl.TComponentSite GetSiteObject()
 		{
-			return Borland.Vcl.TComponentHelper.GetSiteObject(((System.ComponentModel.Component)this));
+			return Borland.Vcl.TComponentHelper.GetSiteObject(this);
 		}
 		protected internal void HandleDisposed(object Sender, System.EventArgs Args)
 		{
-			Borland.Vcl.TComponentHelper.HandleDisposed(((System.ComponentModel.Component)this), Sender, Args);
+			Borland.Vcl.TComponentHelper.HandleDisposed(this, Sender, Args);
 		}
 		protected internal virtual void Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
 		{
-			Borland.Vcl.TComponentHelper.Notification(((System.ComponentModel.Component)this), AComponent, Operation);
+			Borland.Vcl.TComponentHelper.Notification(this, AComponent, Operation);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.Notification(System.ComponentModel.Component AComponent, Borland.Vcl.TOperation Operation)
 		{
@@ -705,7 +705,7 @@ namespace FormSize
 		}
 		protected internal virtual void PaletteCreated()
 		{
-			Borland.Vcl.TComponentHelper.PaletteCreated(((System.ComponentModel.Component)this));
+			Borland.Vcl.TComponentHelper.PaletteCreated(this);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.PaletteCreated()
 		{
@@ -713,7 +713,7 @@ namespace FormSize
 		}
 		protected internal virtual void ReadState(Borland.Vcl.TReader Reader)
 		{
-			Borland.Vcl.TComponentHelper.ReadState(((System.ComponentModel.Component)this), Reader);
+			Borland.Vcl.TComponentHelper.ReadState(this, Reader);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.ReadState(Borland.Vcl.TReader Reader)
 		{
@@ -721,23 +721,23 @@ namespace FormSize
 		}
 		protected internal void SetAncestor(bool Value)
 		{
-			Borland.Vcl.TComponentHelper.SetAncestor(((System.ComponentModel.Component)this), Value);
+			Borland.Vcl.TComponentHelper.SetAncestor(this, Value);
 		}
 		protected internal void SetDesigning(bool Value, [System.Runtime.InteropServices.DefaultParameterValue(true)] bool SetChildren)
 		{
-			Borland.Vcl.TComponentHelper.SetDesigning(((System.ComponentModel.Component)this), Value, SetChildren);
+			Borland.Vcl.TComponentHelper.SetDesigning(this, Value, SetChildren);
 		}
 		protected internal void SetInline(bool Value)
 		{
-			Borland.Vcl.TComponentHelper.SetInline(((System.ComponentModel.Component)this), Value);
+			Borland.Vcl.TComponentHelper.SetInline(this, Value);
 		}
 		protected internal void SetDesignInstance(bool Value)
 		{
-			Borland.Vcl.TComponentHelper.SetDesignInstance(((System.ComponentModel.Component)this), Value);
+			Borland.Vcl.TComponentHelper.SetDesignInstance(this, Value);
 		}
 		protected internal virtual void SetChildOrder(System.ComponentModel.Component Child, int Order)
 		{
-			Borland.Vcl.TComponentHelper.SetChildOrder(((System.ComponentModel.Component)this), Child, Order);
+			Borland.Vcl.TComponentHelper.SetChildOrder(this, Child, Order);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.SetChildOrder(System.ComponentModel.Component Child, int Order)
 		{
@@ -745,7 +745,7 @@ namespace FormSize
 		}
 		protected internal virtual void Updating()
 		{
-			Borland.Vcl.TComponentHelper.Updating(((System.ComponentModel.Component)this));
+			Borland.Vcl.TComponentHelper.Updating(this);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.Updating()
 		{
@@ -753,7 +753,7 @@ namespace FormSize
 		}
 		protected internal virtual void Updated()
 		{
-			Borland.Vcl.TComponentHelper.Updated(((System.ComponentModel.Component)this));
+			Borland.Vcl.TComponentHelper.Updated(this);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.Updated()
 		{
@@ -761,7 +761,7 @@ namespace FormSize
 		}
 		protected internal virtual void ValidateRename(System.ComponentModel.Component AComponent, [System.Runtime.InteropServices.In()] string CurName, [System.Runtime.InteropServices.In()] string NewName)
 		{
-			Borland.Vcl.TComponentHelper.ValidateRename(((System.ComponentModel.Component)this), AComponent, CurName, NewName);
+			Borland.Vcl.TComponentHelper.ValidateRename(this, AComponent, CurName, NewName);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.ValidateRename(System.ComponentModel.Component AComponent, string CurName, string NewName)
 		{
@@ -769,7 +769,7 @@ namespace FormSize
 		}
 		protected internal virtual void ValidateContainer(System.ComponentModel.Component AComponent)
 		{
-			Borland.Vcl.TComponentHelper.ValidateContainer(((System.ComponentModel.Component)this), AComponent);
+			Borland.Vcl.TComponentHelper.ValidateContainer(this, AComponent);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.ValidateContainer(System.ComponentModel.Component AComponent)
 		{
@@ -777,7 +777,7 @@ namespace FormSize
 		}
 		protected internal virtual void ValidateInsert(System.ComponentModel.Component AComponent)
 		{
-			Borland.Vcl.TComponentHelper.ValidateInsert(((System.ComponentModel.Component)this), AComponent);
+			Borland.Vcl.TComponentHelper.ValidateInsert(this, AComponent);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.ValidateInsert(System.ComponentModel.Component AComponent)
 		{
@@ -785,7 +785,7 @@ namespace FormSize
 		}
 		protected internal virtual void WriteState(Borland.Vcl.TWriter Writer)
 		{
-			Borland.Vcl.TComponentHelper.WriteState(((System.ComponentModel.Component)this), Writer);
+			Borland.Vcl.TComponentHelper.WriteState(this, Writer);
 		}
 		void Borland.Vcl.__nee4b568280f14116b953c323.WriteState(Borland.Vcl.TWriter Writer)
 		{
@@ -793,71 +793,71 @@ namespace FormSize
 		}
 		public void DestroyComponents()
 		{
-			Borland.Vcl.TComponentHelper.DestroyComponents(((System.ComponentModel.Component)this));
+			Borland.Vcl.TComponentHelper.DestroyComponents(this);
 		}
 		public void Destroying()
 		{
-			Borland.Vcl.TComponentHelper.Destroying(((System.ComponentModel.Component)this));
+			Borland.Vcl.TComponentHelper.Destroying(this);
 		}
 		public virtual bool ExecuteAction(Borland.Vcl.TBasicAction Action)
 		{
-			return Borland.Vcl.TComponentHelper.ExecuteAction(((System.ComponentModel.Component)this), Action);
+			return Borland.Vcl.TComponentHelper.ExecuteAction(this, Action);
 		}
 		public System.ComponentModel.Component FindComponent([System.Runtime.InteropServices.In()] string AName)
 		{
-			return Borland.Vcl.TComponentHelper.FindComponent(((System.ComponentModel.Component)this), AName);
+			return Borland.Vcl.TComponentHelper.FindComponent(this, AName);
 		}
 		public void FreeNotification(System.ComponentModel.Component AComponent)
 		{
-			Borland.Vcl.TComponentHelper.FreeNotification(((System.ComponentModel.Component)this), AComponent);
+			Borland.Vcl.TComponentHelper.FreeNotification(this, AComponent);
 		}
 		public void RemoveFreeNotification(System.ComponentModel.Component AComponent)
 		{
-			Borland.Vcl.TComponentHelper.RemoveFreeNotification(((System.ComponentModel.Component)this), AComponent);
+			Borland.Vcl.TComponentHelper.RemoveFreeNotification(this, AComponent);
 		}
 		public Borland.Vcl.TComponentEnumerator GetEnumerator()
 		{
-			return Borland.Vcl.TComponentHelper.GetEnumerator(((System.ComponentModel.Component)this));
+			return Borland.Vcl.TComponentHelper.GetEnumerator(this);
 		}
 		public virtual System.ComponentModel.Component GetParentComponent()
 		{
-			return Borland.Vcl.TComponentHelper.GetParentComponent(((System.ComponentModel.Component)this));
+			return Borland.Vcl.TComponentHelper.GetParentComponent(this);
 		}
 		public virtual string GetNamePath()
 		{
-			return Borland.Vcl.TComponentHelper.GetNamePath(((System.ComponentModel.Component)this));
+			return Borland.Vcl.TComponentHelper.GetNamePath(this);
 		}
 		public virtual bool HasParent()
 		{
-			return Borland.Vcl.TComponentHelper.HasParent(((System.ComponentModel.Component)this));
+			return Borland.Vcl.TComponentHelper.HasParent(this);
 		}
 		public void InsertComponent(System.ComponentModel.Component AComponent)
 		{
-			Borland.Vcl.TComponentHelper.InsertComponent(((System.ComponentModel.Component)this), AComponent);
+			Borland.Vcl.TComponentHelper.InsertComponent(this, AComponent);
 		}
 		public void RemoveComponent(System.ComponentModel.Component AComponent)
 		{
-			Borland.Vcl.TComponentHelper.RemoveComponent(((System.ComponentModel.Component)this), AComponent);
+			Borland.Vcl.TComponentHelper.RemoveComponent(this, AComponent);
 		}
 		public virtual void SetParentComponent(System.ComponentModel.Component Value)
 		{
-			Borland.Vcl.TComponentHelper.SetParentComponent(((System.ComponentModel.Component)this), Value);
+			Borland.Vcl.TComponentHelper.SetParentComponent(this, Value);
 		}
 		public void SetSubComponent(bool IsSubComponent)
 		{
-			Borland.Vcl.TComponentHelper.SetSubComponent(((System.ComponentModel.Component)this), IsSubComponent);
+			Borland.Vcl.TComponentHelper.SetSubComponent(this, IsSubComponent);
 		}
 		public virtual bool UpdateAction(Borland.Vcl.TBasicAction Action)
 		{
-			return Borland.Vcl.TComponentHelper.UpdateAction(((System.ComponentModel.Component)this), Action);
+			return Borland.Vcl.TComponentHelper.UpdateAction(this, Action);
 		}
 		public bool IsImplementorOf([System.Runtime.InteropServices.In()] [Borland.Delphi.IInterface] object I)
 		{
-			return Borland.Vcl.TComponentHelper.IsImplementorOf(((System.ComponentModel.Component)this), I);
+			return Borland.Vcl.TComponentHelper.IsImplementorOf(this, I);
 		}
 		public bool ReferenceInterface([System.Runtime.InteropServices.In()] [Borland.Delphi.IInterface] object I, Borland.Vcl.TOperation Operation)
 		{
-			return Borland.Vcl.TComponentHelper.ReferenceInterface(((System.ComponentModel.Component)this), I, Operation);
+			return Borland.Vcl.TComponentHelper.ReferenceInterface(this, I, Operation);
 		}
 		public static void ChangeComponentName(System.ComponentModel.Component Instance, [System.Runtime.InteropServices.In()] string NewName)
 		{
@@ -869,7 +869,7 @@ namespace FormSize
 		}
 		protected internal virtual void AssignTo(System.MarshalByRefObject Dest)
 		{
-			Borland.Vcl.TPersistentHelper.AssignTo(((System.MarshalByRefObject)this), Dest);
+			Borland.Vcl.TPersistentHelper.AssignTo(this, Dest);
 		}
 		void Borland.Vcl.__n529e580687b6b2426e710764.AssignTo(System.MarshalByRefObject Dest)
 		{
@@ -877,20 +877,20 @@ namespace FormSize
 		}
 		public virtual void Assign(System.MarshalByRefObject Source)
 		{
-			Borland.Vcl.TPersistentHelper.Assign(((System.MarshalByRefObject)this), Source);
+			Borland.Vcl.TPersistentHelper.Assign(this, Source);
 		}
 		public virtual Borland.Vcl.IDesignerNotify GetRootDesigner()
 		{
-			return Borland.Vcl.TPersistentHelper.GetRootDesigner(((System.MarshalByRefObject)this));
+			return Borland.Vcl.TPersistentHelper.GetRootDesigner(this);
 		}
 		public void Free()
 		{
-			TObjectHelper.Free(((object)this));
+			TObjectHelper.Free(this);
 		}
 		[return: Borland.Delphi.TAliasType(typeof(Borland.Delphi.__na21253d601aa31a4612b438b))]
 		public Borland.Delphi.__na21253d601aa31a4612b438b ClassType()
 		{
-			return TObjectHelper.ClassType(((object)this));
+			return TObjectHelper.ClassType(this);
 		}
 		[Borland.Delphi.TMethod(4u)]
 		public static string ClassName(d Self)
@@ -930,11 +930,11 @@ namespace FormSize
 		}
 		public Object FieldAddress([System.Runtime.InteropServices.In()] string AName)
 		{
-			return TObjectHelper.FieldAddress(((object)this), AName);
+			return TObjectHelper.FieldAddress(this, AName);
 		}
 		public void Dispatch(ref Object Message)
 		{
-			TObjectHelper.Dispatch(((object)this), ref Message);
+			TObjectHelper.Dispatch(this, ref Message);
 		}
 		[CLSCompliant(false)]
 		[System.Runtime.InteropServices.ComVisible(false)]
