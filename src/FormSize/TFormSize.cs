@@ -47,27 +47,27 @@ namespace FormSize
 		/// </summary>
 		internal string CreateKey()
 		{
-			System.Text.StringBuilder LCompName = default(StringBuilder);
+			System.Text.StringBuilder LName = default(StringBuilder);
 			string Result;
 			uint LSize;
 			Result = SaveKey;
 			LSize = 256;
-			LCompName = new StringBuilder((int)(LSize));
+			LName = new StringBuilder((int)(LSize));
 			// The user name is fetched even when SaveUser is off; only the flag decides whether it
 			// is appended.
-			Borland.Vcl.Units.Windows.GetUserName(LCompName, ref LSize);
+			Borland.Vcl.Units.Windows.GetUserName(LName, ref LSize);
 			if (FSaveUser)
 			{
-				Result = Result + "-" + LCompName.ToString();
+				Result = Result + "-" + LName.ToString();
 			}
 			// The computer-name buffer is 16 characters, and LSize is reset because the previous
 			// call overwrote it.
 			LSize = 16;
-			LCompName = new StringBuilder((int)(LSize));
-			Borland.Vcl.Units.Windows.GetComputerName(LCompName, ref LSize);
+			LName = new StringBuilder((int)(LSize));
+			Borland.Vcl.Units.Windows.GetComputerName(LName, ref LSize);
 			if (FSaveMachine)
 			{
-				Result = Result + "-" + LCompName.ToString();
+				Result = Result + "-" + LName.ToString();
 			}
 			return Result;
 		}
@@ -109,8 +109,8 @@ namespace FormSize
 			int HorzContent;
 			int VertBorder;
 			int VertContent;
-			short OldX;
-			short OldY;
+			short LScreenX;
+			short LScreenY;
 			Borland.Vcl.TPoint LPos = default(TPoint);
 			Borland.Vcl.tagWINDOWPOS LWP = default(tagWINDOWPOS);
 			Borland.Vcl.TRect LR = default(TRect);
@@ -207,9 +207,9 @@ namespace FormSize
 					{
 						// LParam holds screen coordinates as two signed 16-bit halves, x in the low word
 						// and y in the high word.
-						OldX = (short)Msg.LParam;
-						OldY = (short)Borland.Vcl.Units.Windows.HiWord((uint)Msg.LParam);
-						LPos = ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).ScreenToClient(Borland.Vcl.Units.Types.Point(OldX, OldY));
+						LScreenX = (short)Msg.LParam;
+						LScreenY = (short)Borland.Vcl.Units.Windows.HiWord((uint)Msg.LParam);
+						LPos = ((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).ScreenToClient(Borland.Vcl.Units.Types.Point(LScreenX, LScreenY));
 						if (Borland.Vcl.Units.Types.PtInRect(((Borland.Vcl.TForm)(Borland.Vcl.TComponentHelper.get_Owner(this))).ClientRect, LPos))
 						{
 							Msg.Result = 2;
@@ -342,22 +342,22 @@ namespace FormSize
 				throw new EFormSizeError("Control parent must be a form!");
 			}
 			int I;
-			int LP;
-			int LC;
-			LC = 0;
-			LP = 0;
+			int LIndex;
+			int LCount;
+			LCount = 0;
+			LIndex = 0;
 			// This instance is already among the owner's components, so a count above one means a
 			// second TFormSize is present.
 			I = Borland.Vcl.TComponentHelper.get_ComponentCount(Borland.Vcl.TComponentHelper.get_Owner(this)) - 1;
-			while (LP <= I)
+			while (LIndex <= I)
 			{
-				if (Borland.Vcl.TComponentHelper.get_Components(Borland.Vcl.TComponentHelper.get_Owner(this), LP) is FormSize.TFormSize)
+				if (Borland.Vcl.TComponentHelper.get_Components(Borland.Vcl.TComponentHelper.get_Owner(this), LIndex) is FormSize.TFormSize)
 				{
-					LC = LC + 1;
+					LCount = LCount + 1;
 				}
-				LP++;
+				LIndex++;
 			}
-			if (LC > 1)
+			if (LCount > 1)
 			{
 				throw new EFormSizeError("The form already contains a TFormSize component");
 			}
