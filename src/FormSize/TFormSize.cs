@@ -591,7 +591,7 @@ namespace FormSize
 				SetVersion(value);
 			}
 		}
-		#region _Class_FormSize_TFormSize
+		#region TComponent, TPersistent and TObject members, forwarded to their helpers
 		[return: Borland.Vcl.TComponentName]
 		protected internal string GetName()
 		{
